@@ -1,0 +1,31 @@
+using Melmevo.LabSatAPI;
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+
+namespace Melmevo.LabSat3WBAPI
+{
+    /// <summary>
+    /// Attenuation level plus the CH1 to CH3 selectors from SetChannelParamsBase.
+    /// </summary>
+    public class AttenuationCommandParams : SetChannelParamsBase, ILabSatCommandParameters
+    {
+
+        public int? AttenuationLevel { private get; set; }
+
+
+        [LabSatTelnetCommand("")]
+        internal string AttenuationTelNetCommandString
+        {
+            get
+            {
+                // With no channel chosen only the level is sent; otherwise each channel slot gets
+                // it, e.g. CH1 and CH3 at 10 give "CH1:10:CH3:10". A null level gives an empty
+                // string.
+                return new StringBuilder().Append(string.IsNullOrEmpty(Channels) ? AttenuationLevel.ToString() : String.Format(Channels, AttenuationLevel.ToString())).ToString();
+            }
+        }
+    }
+}
