@@ -7,25 +7,8 @@ namespace Melmevo.LabSat3WBAPI
 {
     #region public command interface classes
 
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    public class RecordCommandCom : IRecordCommandCom
+    public partial class RecordCommandCom : IRecordCommandCom
     {
-        /// <summary>
-        /// Builds the COM wrapper and resets its options up front, so a caller that sets nothing
-        /// still gets defaults.
-        /// </summary>
-        internal RecordCommandCom(Type commandType)
-        {
-            Command = new ComBase(commandType, GetCommandParameters);
-            Options = new RecordCommandComOptions();
-            Options.Reset();
-        }
-
-        public IRecordCommandComOptions Options { get; private set; }
-
-        public LabSatAPI.IComBase Command { get; private set; }
-
         /// <summary>
         /// Called back by ComBase when the command runs, so it reads Options as they stand at that
         /// moment.
@@ -48,20 +31,8 @@ namespace Melmevo.LabSat3WBAPI
         }
     }
 
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    public class TypeCommandCom : ITypeCommandCom
+    public partial class TypeCommandCom : ITypeCommandCom
     {
-        /// <summary>
-        /// The type query has no options, so there is no Options object here.
-        /// </summary>
-        internal TypeCommandCom(Type commandType)
-        {
-            Command = new ComBase(commandType, GetCommandParameters);
-        }
-
-        public LabSatAPI.IComBase Command { get; private set; }
-
         private LabSatAPI.ILabSatCommandParameters GetCommandParameters()
         {
             return new LabSatAPI.TypeCommandParameters();
