@@ -19,7 +19,7 @@ namespace Melmevo.LabSat3WBAPI
         internal MediaCommandCom(Type commandType)
         {
             // Options is boxed here, and Reset applies to that boxed copy.
-            this.Command = new Melmevo.LabSatAPI.ComBase(commandType, this.GetCommandParameters);
+            this.Command = new ComBase(commandType, this.GetCommandParameters);
             this.Options = default(MediaCommandComOptions);
             this.Options.Reset();
         }

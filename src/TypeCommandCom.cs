@@ -10,7 +10,7 @@ namespace Melmevo.LabSat3WBAPI
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class TypeCommandCom
+    public partial class TypeCommandCom
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="TypeCommandCom"/> class.
@@ -27,15 +27,5 @@ namespace Melmevo.LabSat3WBAPI
         /// </summary>
         /// <value> The command. </value>
         public IComBase Command { get; private set; }
-
-        /// <summary>
-        /// Gets the command parameters.
-        /// </summary>
-        /// <returns></returns>
-        private ILabSatCommandParameters GetCommandParameters()
-        {
-            // Always sends empty parameters.
-            return new TypeCommandParams();
-        }
     }
 }

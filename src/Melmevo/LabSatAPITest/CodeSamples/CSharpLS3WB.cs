@@ -10,6 +10,15 @@ namespace Melmevo.LabSatAPITest.CodeSamples
     {
         string ipaddress = "192.168.1.124";
         string filename = "APITestScenario";
+
+        /// <summary>
+        /// Points the samples at the unit with this address instead of the one above.
+        /// </summary>
+        public CSharpLS3WB(string ipaddress)
+        {
+            this.ipaddress = ipaddress;
+        }
+
         /// <summary>
         /// The order matters: the file that PlayStart plays back is the one Record has just
         /// written.
