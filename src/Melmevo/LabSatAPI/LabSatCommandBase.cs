@@ -50,14 +50,15 @@ namespace Melmevo.LabSatAPI
         protected internal void Execute(ILabSatCommandParameters commandParameters)
         {
             var prefix = CommandName;
-            var paramClass = commandParameters.GetType().GetCustomAttribute<LabSatParamClassAttribute>();
+            var parametersType = commandParameters.GetType();
+            var paramClass = parametersType.GetCustomAttribute<LabSatParamClassAttribute>();
             if (paramClass != null)
             {
                 prefix += ":" + paramClass.Name;
             }
 
             var lines = new List<(string Text, LabSatTelnetCommandAttribute Attribute)>();
-            foreach (var property in commandParameters.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            foreach (var property in parametersType.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
                 var telnetCommand = property.GetCustomAttribute<LabSatTelnetCommandAttribute>();
                 if (telnetCommand == null || telnetCommand.Command == null)
