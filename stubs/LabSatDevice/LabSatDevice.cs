@@ -96,9 +96,9 @@ namespace Stubs
                     }
                 }
             }
-            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is NullReferenceException)
             {
-                // Stopped.
+                // Stopped: a Receive that races the Close throws any of these.
             }
         }
     }

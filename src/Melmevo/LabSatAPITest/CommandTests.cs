@@ -97,8 +97,9 @@ namespace Melmevo.LabSatAPITest
             Assert.Equal(
                 new[] { "CONF:SETUP:RS232:BAUD:9600", "CONF:SETUP:RS232:DATABITS:6", "CONF:SETUP:RS232:STOPBITS:2", "CONF:SETUP:RS232:PARITY:EVEN" },
                 Lines(command));
-            // Four replies of 200 ms each, and 200 ms before each of the three dependent lines.
-            Assert.True(watch.ElapsedMilliseconds >= 1400);
+            // Four replies of 200 ms each, and 200 ms before each of the three dependent lines: 1400 ms
+            // less a few ms that the reply waits can end early; without the dependency waits about 800 ms.
+            Assert.True(watch.ElapsedMilliseconds >= 1300);
         }
 
         [Fact]
