@@ -54,9 +54,9 @@ namespace Stubs
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
-            catch (SocketException)
+            catch (Exception e) when (e is SocketException || e is InvalidOperationException || e is NullReferenceException)
             {
-                // Stopped.
+                // Stopped: an AcceptTcpClient that races the Stop throws any of these.
             }
         }
 
