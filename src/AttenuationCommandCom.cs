@@ -43,9 +43,9 @@ namespace Melmevo.LabSat3WBAPI
         /// <returns></returns>
         private ILabSatCommandParameters GetCommandParameters()
         {
-            // The level is sent only if at least one channel flag is Yes or No. With all three
-            // NotSet, an empty parameter set goes out even if AttenuationLevel was changed.
-            if (this.Options.ApplyToCh1 != YesNoNotSet.NotSet || this.Options.ApplyToCh2 != YesNoNotSet.NotSet || this.Options.ApplyToCh3 != YesNoNotSet.NotSet)
+            // A COM caller cannot pass null, so a level of 0 with all three channel flags NotSet
+            // means nothing was set and empty parameters go out. A level set alone is sent alone.
+            if (this.Options.AttenuationLevel != 0 || this.Options.ApplyToCh1 != YesNoNotSet.NotSet || this.Options.ApplyToCh2 != YesNoNotSet.NotSet || this.Options.ApplyToCh3 != YesNoNotSet.NotSet)
             {
                 return new AttenuationCommandParams
                            {

@@ -83,11 +83,12 @@ namespace Melmevo.LabSatAPITest
         }
 
         [Fact]
-        public void AttenuationSendsNoLevelWithoutAChannelFlag()
+        public void AttenuationSendsALevelWithoutAChannelFlagAloneAndNothingWhenUnset()
         {
             var labSat = new LabSatApiCom { SerialNumberOrIpAddress = StandInUnit.Address };
-            labSat.Attenuation.Options.AttenuationLevel = 10;
             Assert.Equal(new[] { "ATTN" }, Sent(labSat.Attenuation.Command));
+            labSat.Attenuation.Options.AttenuationLevel = 10;
+            Assert.Equal(new[] { "ATTN:10" }, Sent(labSat.Attenuation.Command));
         }
 
         [Fact]
