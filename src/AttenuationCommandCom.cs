@@ -16,7 +16,7 @@ namespace Melmevo.LabSat3WBAPI
         /// <summary>
         /// Initializes a new instance of the <see cref="AttenuationCommandCom"/> class.
         /// </summary>
-        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.ILabSatCommand"/> command type.</param>
+        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.LabSatCommandBase"/> command type.</param>
         internal AttenuationCommandCom(Type commandType)
         {
             // ComBase keeps a delegate to GetCommandParameters. Parameters are therefore built

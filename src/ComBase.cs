@@ -13,7 +13,7 @@ namespace Melmevo.LabSat3WBAPI
         /// <summary>
         /// Initializes a new instance of the <see cref="ComBase"/> class.
         /// </summary>
-        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.ILabSatCommand"/> command type.</param>
+        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.LabSatCommandBase"/> command type.</param>
         /// <param name="getParams">A delegate to set the <see cref="Melmevo.LabSatAPI.ILabSatCommandParameters"/> command type.</param>
         public ComBase(Type commandType, Func<ILabSatCommandParameters> getParams)
             : base(commandType, getParams)

@@ -13,7 +13,7 @@ namespace Melmevo.LabSat3WBAPI
         /// <summary>
         /// Initializes a new instance of the <see cref="ConfigCommandCom"/> class.
         /// </summary>
-        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.ILabSatCommand"/> command type.</param>
+        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.LabSatCommandBase"/> command type.</param>
         internal ConfigCommandCom(Type commandType)
         {
             // Every sub-object is built with ConfigCommand whatever commandType was passed in.

@@ -15,7 +15,7 @@ namespace Melmevo.LabSat3WBAPI
         /// <summary>
         /// Initializes a new instance of the <see cref="ConfigConstellationCommandCom"/> class.
         /// </summary>
-        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.ILabSatCommand"/> command type.</param>
+        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.LabSatCommandBase"/> command type.</param>
         internal ConfigConstellationCommandCom(Type commandType)
         {
             // Parameters are read from Options each time the command asks for them.

@@ -17,7 +17,7 @@ namespace Melmevo.LabSat3WBAPI
         /// <summary>
         /// Initializes a new instance of the <see cref="ConfigSetupCommandCom"/> class.
         /// </summary>
-        /// <param name="commandType">The <see cref="ILabSatCommand"/> command type.</param>
+        /// <param name="commandType">The <see cref="LabSatCommandBase"/> command type.</param>
         internal ConfigSetupCommandCom(Type commandType)
         {
             // Parameters are rebuilt from the current Options on each request.

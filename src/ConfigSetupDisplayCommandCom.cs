@@ -15,7 +15,7 @@ namespace Melmevo.LabSat3WBAPI
         /// <summary>
         /// Initializes a new instance of the <see cref="ConfigSetupDisplayCommandCom"/> class.
         /// </summary>
-        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.ILabSatCommand"/> command type.</param>
+        /// <param name="commandType">The <see cref="Melmevo.LabSatAPI.LabSatCommandBase"/> command type.</param>
         internal ConfigSetupDisplayCommandCom(Type commandType)
         {
             // Parameters come from Options at the time the command asks for them.

@@ -15,7 +15,7 @@ namespace Melmevo.LabSat3WBAPI
         /// <summary>
         /// Initializes a new instance of the <see cref="MediaCommandCom"/> class.
         /// </summary>
-        /// <param name="commandType">The <see cref="ILabSatCommand"/> command type.</param>
+        /// <param name="commandType">The <see cref="LabSatCommandBase"/> command type.</param>
         internal MediaCommandCom(Type commandType)
         {
             // Options is boxed here, and Reset applies to that boxed copy.
