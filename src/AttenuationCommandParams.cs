@@ -24,7 +24,7 @@ namespace Melmevo.LabSat3WBAPI
                 // With no channel chosen only the level is sent; otherwise each channel slot gets
                 // it, e.g. CH1 and CH3 at 10 give "CH1:10:CH3:10". A null level gives an empty
                 // string.
-                return new StringBuilder().Append(string.IsNullOrEmpty(Channels) ? AttenuationLevel.ToString() : String.Format(Channels, AttenuationLevel.ToString())).ToString();
+                return string.IsNullOrEmpty(Channels) ? AttenuationLevel.ToString() : String.Format(Channels, AttenuationLevel.ToString());
             }
         }
     }

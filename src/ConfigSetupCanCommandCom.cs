@@ -38,13 +38,12 @@ namespace Melmevo.LabSat3WBAPI
         {
             // Baud rates are strings passed through unchanged, and null is allowed. The yes/no
             // fields go through GetYesNoOrNotSet.
-            var cmdParams = new ConfigSetupCanCommandParameters
+            return new ConfigSetupCanCommandParameters
                        {
                            SilentRecording = ComBase.GetYesNoOrNotSet(this.Options.SilentRecording),
                            Channel1BaudRate = this.Options.Channel1BaudRate,
                            Channel2BaudRate = this.Options.Channel2BaudRate, LogFile = ComBase.GetYesNoOrNotSet(this.Options.LogFile), ReplayFile = ComBase.GetYesNoOrNotSet(this.Options.ReplayFile)
                        };
-            return cmdParams;
         }
     }
 

@@ -36,10 +36,8 @@ namespace Melmevo.LabSat3WBAPI
                 // A null time or DateTime.MinValue yields an empty string.
                 if (SetTimeOnDevice != null && SetTimeOnDevice != DateTime.MinValue)
                 {
-                    var x = Convert.ToDateTime(SetTimeOnDevice);
-
-                    // In this pattern, 22 Apr 2014 12:11:10 gives "14:4:22:12:11:010".
-                    output = x.ToString("y:M:d:HH:mm:sss");
+                    // In this pattern, 22 Apr 2014 12:11:10 gives "14:4:22:12:11:10".
+                    output = SetTimeOnDevice.Value.ToString("y:M:d:HH:mm:ss");
                 }
 
                 return output;

@@ -36,7 +36,7 @@ namespace Melmevo.LabSat3WBAPI
         private ILabSatCommandParameters GetCommandParameters()
         {
             // Every field is copied as it is. A null BaudRate and NotSet enums are passed through.
-            var cmdParams = new ConfigSetupRS232CommandParameters
+            return new ConfigSetupRS232CommandParameters
                        {
                            LogFile = ComBase.GetYesNoOrNotSet(this.Options.LogFile),
                            ReplayFile = ComBase.GetYesNoOrNotSet(this.Options.ReplayFile),
@@ -45,7 +45,6 @@ namespace Melmevo.LabSat3WBAPI
                            Stopbits = this.Options.Stopbits,
                            Parity = this.Options.Parity
                        };
-            return cmdParams;
         }
     }
 

@@ -17,7 +17,7 @@ namespace Melmevo.LabSat3WBAPI
             {
                 // With no channel chosen only Y/N is sent; otherwise, e.g. CH1 and CH2 muted give
                 // "CH1:Y:CH2:Y" in ToYNString's form.
-                return new StringBuilder().Append(String.IsNullOrEmpty(Channels) ? Mute.ToYNString() : String.Format(Channels, Mute.ToYNString())).ToString();
+                return String.IsNullOrEmpty(Channels) ? Mute.ToYNString() : String.Format(Channels, Mute.ToYNString());
             }
         }
     }

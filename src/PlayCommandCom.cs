@@ -48,14 +48,13 @@ namespace Melmevo.LabSat3WBAPI
                 playForSeconds = this.Options.PlayForSeconds;
             }
             // FileName is passed as it is, including null.
-            var cmdParams = new PlayCommandParams
+            return new PlayCommandParams
                                 {
                                     Stop = ComBase.GetYesNoOrNotSet(this.Options.Stop),
                                     FileName = this.Options.FileName,
                                     FromSeconds = fromSeconds,
                                     PlayForSeconds = playForSeconds
                                 };
-            return cmdParams;
         }
     }
 

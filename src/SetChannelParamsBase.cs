@@ -22,15 +22,14 @@ namespace Melmevo.LabSat3WBAPI
             {
                 // Each selected channel adds a "{0}" slot, which callers fill in with
                 // String.Format.
-                StringBuilder channels = new StringBuilder("")
+                StringBuilder channels = new StringBuilder()
                     .Append((SetCh1.HasValue && SetCh1.Value) ? "CH1:{0}:" : "")
                     .Append((SetCh2.HasValue && SetCh2.Value) ? "CH2:{0}:" : "")
                     .Append((SetCh3.HasValue && SetCh3.Value) ? "CH3:{0}:" : "");
 
                 // Removes the trailing colon, so "CH1:{0}:CH3:{0}:" becomes "CH1:{0}:CH3:{0}".
                 // With no channels the result is empty.
-                var chanstr = channels.ToString().TrimEnd(':');
-                return chanstr;
+                return channels.ToString().TrimEnd(':');
             }
         }
     }
