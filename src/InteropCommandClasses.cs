@@ -13,29 +13,29 @@ namespace Melmevo.LabSat3WBAPI
         /// Called back by ComBase when the command runs, so it reads Options as they stand at that
         /// moment.
         /// </summary>
-        private LabSatAPI.ILabSatCommandParameters GetCommandParameters()
+        private ILabSatCommandParameters GetCommandParameters()
         {
-            double? RecordForSeconds = null;
+            double? recordForSeconds = null;
             // A COM caller cannot pass null, so 0 stands for "no duration" and is sent as not set.
             if (Options.RecordForSeconds != 0)
             {
-                RecordForSeconds = Options.RecordForSeconds;
+                recordForSeconds = Options.RecordForSeconds;
             }
                 
-            return new LabSatAPI.RecordCommandParams()
+            return new RecordCommandParams()
             {
-                Stop = LabSatAPI.ComBase.GetYesNoOrNotSet(Options.Stop),
+                Stop = ComBase.GetYesNoOrNotSet(Options.Stop),
                 FileName = Options.FileName,
-                RecordForSeconds = RecordForSeconds
+                RecordForSeconds = recordForSeconds
             };
         }
     }
 
     public partial class TypeCommandCom : ITypeCommandCom
     {
-        private LabSatAPI.ILabSatCommandParameters GetCommandParameters()
+        private ILabSatCommandParameters GetCommandParameters()
         {
-            return new LabSatAPI.TypeCommandParameters();
+            return new TypeCommandParameters();
         }
 
 
