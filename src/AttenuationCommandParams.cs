@@ -1,9 +1,5 @@
 using Melmevo.LabSatAPI;
 using System;
-using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography.X509Certificates;
-using System.Text;
 
 namespace Melmevo.LabSat3WBAPI
 {

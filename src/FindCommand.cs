@@ -1,5 +1,3 @@
-using Melmevo.LabSatAPI;
-
 namespace Melmevo.LabSat3WBAPI
 {
     /// <summary>

@@ -1,6 +1,3 @@
-using System;
-using System.Net.Sockets;
-using System.Runtime.InteropServices;
 using Melmevo.LabSatAPI;
 
 namespace Melmevo.LabSat3WBAPI

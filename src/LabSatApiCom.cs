@@ -1,6 +1,5 @@
 namespace Melmevo.LabSat3WBAPI
 {
-    using System;
     using System.Net;
     using System.Runtime.InteropServices;
     using System.Text.RegularExpressions;

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography.X509Certificates;
 using Melmevo.LabSatAPI;
 
 namespace Melmevo.LabSat3WBAPI

@@ -1,9 +1,4 @@
-using System;
-using System.Linq;
 using System.Text;
-using System.Runtime.CompilerServices;
-
-using Melmevo.LabSatAPI;
 
 namespace Melmevo.LabSat3WBAPI
 {
