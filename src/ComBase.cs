@@ -35,9 +35,9 @@ namespace Melmevo.LabSat3WBAPI
         }
 
         /// <summary>
-        /// Gets the serialNumber number.
+        /// Gets the serial number.
         /// </summary>
-        /// <value> The serialNumber number. </value>
+        /// <value> The serial number. </value>
         public override string SerialNumber
         {
             get

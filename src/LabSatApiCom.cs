@@ -13,7 +13,7 @@ namespace Melmevo.LabSat3WBAPI
     public class LabSatApiCom : ILabSatApiCom
     {
         /// <summary>
-        /// The Serial Number of Ip Address of the LabSat.
+        /// The Serial Number or Ip Address of the LabSat.
         /// </summary>
         private string serialNumberOrIpAddress;
 
@@ -104,9 +104,9 @@ namespace Melmevo.LabSat3WBAPI
         public RecordCommandCom RecordFile { get; private set; }
 
         /// <summary>
-        /// Gets or sets the serialNumber number of ip address.
+        /// Gets or sets the serial number or ip address.
         /// </summary>
-        /// <value> The serialNumber number. </value>
+        /// <value> The serial number or ip address. </value>
         public string SerialNumberOrIpAddress
         {
             // Returns the string exactly as it was set, even if it was recognised as neither an IP
@@ -167,7 +167,7 @@ namespace Melmevo.LabSat3WBAPI
         private static Regex IpAddressRegEx { get; set; }
 
         /// <summary>
-        /// Sets the serialNumber number or ip address.
+        /// Sets the serial number or ip address.
         /// </summary>
         private static void SetSerialNumberOrIpAddress(string serialNumberOrIpAddress)
         {
